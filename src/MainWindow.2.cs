@@ -9,11 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Functions;
 using SimplePlayer;
-using SimplePlayer.Events;
-using SimplePlayer.GMap;
-using SimplePlayer.CustomControls;
 using SimplePlayer.Playlist;
-using SimplePlayer.Properties;
 using SimplePlayer.ShapeButton;
 using Timer = System.Windows.Forms.Timer;
 
@@ -1674,13 +1670,11 @@ namespace SimplePlayer {
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "ePlayer V4.0.01";
 			this.TopMost = true;
-			this.ResizeBegin += new System.EventHandler(this.MainWindow_ResizeBegin);
 			this.SizeChanged += new System.EventHandler(this.MainWindow_SizeChanged);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainWindow_FormClosed);
 			this.Move += new System.EventHandler(this.MainWindow_Move);
 			this.Resize += new System.EventHandler(this.MainWindow_Resize);
 			this.ResizeEnd += new System.EventHandler(this.MainWindow_ResizeEnd);
-			this.TextChanged += new System.EventHandler(this.MainWindow_TextChanged);
 			this.menustripMain.ResumeLayout(false);
 			this.menustripMain.PerformLayout();
 			this.statusStrip.ResumeLayout(false);

@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using DZ.MediaPlayer.Vlc;
-using DZ.MediaPlayer.Vlc.Dynamic;
-using GongShell;
 using Functions;
 using NLog;
 using NLog.Targets;
@@ -17,6 +15,233 @@ namespace SimplePlayer
 {
     public partial class MainWindow : Form
     {
+        private delegate void displayTotalPagePanelImageProcedureDelegate(int page, int offset, PictureBox panelTPItemImg, Label lableTP);
+
+        private System.ComponentModel.IContainer components;
+        private static Logger logger = LogManager.GetCurrentClassLogger();
+        private string playMovieFrom = "";
+        private int totalSecond;
+        private int intervalMin = 1;
+        private string recordStartTime = "";
+        private int maxPage;
+
+        public MainWindow() {
+            InitializeComponent();
+            StartupPath = AppDomain.CurrentDomain.BaseDirectory;
+            ePlayerAppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ePlayer");
+            snapshotsTargetPath = Path.Combine(ePlayerAppDataPath, "snapshots");
+            snapshotsTmpPath = Path.Combine(ePlayerAppDataPath, "tmp");
+            snapshotsBufferPath = Path.Combine(ePlayerAppDataPath, "buffer");
+            Directory.CreateDirectory(snapshotsTmpPath);
+            Directory.CreateDirectory(snapshotsBufferPath);
+            foreach (System.Reflection.FieldInfo field in typeof(MainWindow).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)) {
+                if (field.FieldType == typeof(Bitmap) && field.Name.EndsWith("Image"))
+                    field.SetValue(this, new Bitmap(Path.Combine(Path.Combine(StartupPath, "images"), field.Name.Substring(0, field.Name.Length - 5) + ".png")));
+            }
+            panelSoundMark.BackgroundImage = soundImage;
+            backwardTimer = new System.Timers.Timer(500);
+            backwardTimer.SynchronizingObject = this;
+            sendGPSDataToMapTimer = new System.Timers.Timer(1000);
+            sendGPSDataToMapTimer.SynchronizingObject = this;
+
+            labelPlayerState.Text = "";
+            displayPlayerControlbar("");
+            displayPlayerLableInfo("");
+            cleanTotalPagePanelImage();
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void mainFormSize() {
+        }
+
+        private void panelTPItemImgDoubleClickProcedure(Panel panelTPItem, PictureBox panelTPItemImg, int offset) {
+        }
+
+        private void panelTPItem1Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem1, panelTPItem1Img, 1);
+        }
+
+        private void panelTPItem2Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem2, panelTPItem2Img, 2);
+        }
+
+        private void panelTPItem3Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem3, panelTPItem3Img, 3);
+        }
+
+        private void panelTPItem4Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem4, panelTPItem4Img, 4);
+        }
+
+        private void panelTPItem5Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem5, panelTPItem5Img, 5);
+        }
+
+        private void panelTPItem6Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem6, panelTPItem6Img, 6);
+        }
+
+        private void panelTPItem7Img_DoubleClick(object sender, EventArgs e) {
+            panelTPItemImgDoubleClickProcedure(panelTPItem7, panelTPItem7Img, 7);
+        }
+
+        private void openRecordToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+        }
+
+        private void openDirectoryToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+        }
+
+        private void playVideoByTimeToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+        }
+
+        private void printToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void halfToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void defaultToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void autoToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void gPSInfoToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+        }
+
+        private void gPSInfoToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void alarmToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+        }
+
+        private void alarmToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void previewToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+        }
+
+        private void previewToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void mapToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void deviceInfoToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void gpstxtToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void configurationToolStripMenuItem_Click(object sender, EventArgs e) {
+        }
+
+        private void trackbarPosition_ValueChanged(object sender, EventArgs e) {
+        }
+
+        private void trackbarVolume_ValueChanged(object sender, EventArgs e) {
+        }
+
+        private void buttonNext_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonPrevious_Click(object sender, EventArgs e) {
+        }
+
+        private void comboBoxPage_SelectedIndexChanged(object sender, EventArgs e) {
+        }
+
+        private void buttonSnapshot_Click(object sender, EventArgs e) {
+        }
+
+        private void CH1234Button_Click(object sender, EventArgs e) {
+        }
+
+        private void CH1Button_Click(object sender, EventArgs e) {
+        }
+
+        private void CH2Button_Click(object sender, EventArgs e) {
+        }
+
+        private void CH3Button_Click(object sender, EventArgs e) {
+        }
+
+        private void CH4Button_Click(object sender, EventArgs e) {
+        }
+
+        private void labelFrameRate_DoubleClick(object sender, EventArgs e) {
+        }
+
+        private void panelSoundMark_DoubleClick(object sender, EventArgs e) {
+        }
+
+        private void panelSoundMark_Click(object sender, EventArgs e) {
+        }
+
+        private void tableLayoutPanel2_Resize(object sender, EventArgs e) {
+        }
+
+        private void buttonFastBackward_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonFast_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonStepForward_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonPlay_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonNextFile_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonPreviousFile_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonStepBackward_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonStop_Click(object sender, EventArgs e) {
+        }
+
+        private void buttonSlow_Click(object sender, EventArgs e) {
+        }
+
+        private void vlcPlayerControlPanel_Resize(object sender, EventArgs e) {
+        }
+
+        private void splitContainer1_Panel1_Resize(object sender, EventArgs e) {
+        }
+
+        private void MainWindow_SizeChanged(object sender, EventArgs e) {
+        }
+
+        private void MainWindow_Move(object sender, EventArgs e) {
+        }
+
+        private void MainWindow_Resize(object sender, EventArgs e) {
+        }
+
+        private void MainWindow_ResizeEnd(object sender, EventArgs e) {
+        }
+
+        private void MainWindow_FormClosed(object sender, FormClosedEventArgs e) {
+        }
+
+        private void docToPrint_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+        }
+
         private void panelTPItem8Img_DoubleClick(object sender, EventArgs e) {
             panelTPItemImgDoubleClickProcedure(panelTPItem8, panelTPItem8Img, 8);
         }

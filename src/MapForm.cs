@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SimplePlayer
+{
+    public class MapForm : Form
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.IO;
+
+namespace Configuration
+{
+    /// <summary>
+    /// setting.ini: plain key=value lines.
+    /// </summary>
+    public static class SettingIni
+    {
+        public static Dictionary<string, string> Read(string path)
+        {
+            Dictionary<string, string> settings = new Dictionary<string, string>();
+            if (!File.Exists(path)) return settings;
+            foreach (string line in File.ReadAllLines(path))
+            {
+                int i = line.IndexOf('=');
+                if (i > 0) settings[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
+            }
+            return settings;
+        }
+
+        public static void Write(string path, Dictionary<string, string> settings)
+        {
+            List<string> lines = new List<string>();
+            foreach (KeyValuePair<string, string> setting in settings)
+                lines.Add(setting.Key + "=" + setting.Value);
+            File.WriteAllLines(path, lines.ToArray());
+        }
+    }
+}
