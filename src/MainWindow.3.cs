@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using NLog.Targets;
 using Microsoft.Win32;
 using System.Net.Sockets;
 using SimplePlayer.ShapeButton;
+using UITimer = System.Windows.Forms.Timer;
 
 namespace SimplePlayer
 {
@@ -24,6 +26,9 @@ namespace SimplePlayer
         private int intervalMin = 1;
         private string recordStartTime = "";
         private int maxPage;
+        private UITimer playerTimer;
+        private bool sliderMovedByTimer;
+        private static readonly string[] videoExtensions = { ".avi", ".mp4", ".mkv", ".mov", ".264" };
 
         public MainWindow() {
             InitializeComponent();
@@ -43,6 +48,14 @@ namespace SimplePlayer
             backwardTimer.SynchronizingObject = this;
             sendGPSDataToMapTimer = new System.Timers.Timer(1000);
             sendGPSDataToMapTimer.SynchronizingObject = this;
+            backwardTimer.Elapsed += backwardTimer_Elapsed;
+            playerTimer = new UITimer(components);
+            playerTimer.Interval = 200;
+            playerTimer.Tick += playerTimer_Tick;
+            playerTimer.Start();
+            screenWidth = Screen.PrimaryScreen.WorkingArea.Width;
+            screenHeight = Screen.PrimaryScreen.WorkingArea.Height;
+            trackbarVolume_ValueChanged(colorSliderVolume, EventArgs.Empty);
 
             labelPlayerState.Text = "";
             displayPlayerControlbar("");
@@ -55,7 +68,121 @@ namespace SimplePlayer
             base.Dispose(disposing);
         }
 
+        //視窗配合影像大小
         private void mainFormSize() {
+            SimplePlayer.Playlist.PlaylistItem item = playlistEditorControl.Playlist.CurrentItem;
+            if (item == null || item.Width == 0 || displaySize == "Resizable")
+                return;
+            int width = item.Width, height = item.Height;
+            if (displaySize == "Half") {
+                width /= 2;
+                height /= 2;
+            }
+            ClientSize = new Size(Math.Min(screenWidth, ClientSize.Width - vlcPlayerControlPanel.Width + width),
+                Math.Min(screenHeight, ClientSize.Height - vlcPlayerControlPanel.Height + height));
+        }
+
+        private void openVideoFolder(string folder, string from) {
+            List<string> files = new List<string>();
+            foreach (string file in Directory.GetFiles(folder))
+                if (Array.IndexOf(videoExtensions, Path.GetExtension(file).ToLower()) >= 0) files.Add(file);
+            if (files.Count == 0) {
+                MessageBox.Show(this, eLogManager.GetI18nString("No video file in this folder."), Text);
+                return;
+            }
+            files.Sort(StringComparer.Ordinal);
+            backwardTimer.Stop();
+            vlcPlayerControl.Stop();
+            setRate(1);
+            direct = folder;
+            playMovieFrom = from;
+            SimplePlayer.Playlist.Playlist playlist = playlistEditorControl.Playlist;
+            playlist.Items.Clear();
+            foreach (string file in files)
+                playlist.Items.Add(new SimplePlayer.Playlist.PlaylistItem(file));
+            playItem(0, 0);
+        }
+
+        private void playItem(int index, double second) {
+            backwardTimer.Stop();
+            if (vlcPlayerControl.JumpRate < 0) setRate(1);
+            playlistEditorControl.Playlist.CurrentIndex = index;
+            SimplePlayer.Playlist.PlaylistItem item = playlistEditorControl.Playlist.CurrentItem;
+            if (item.Width == 0) {
+                vlcPlayerControl.Stop();
+                labelPlayerState.Text = eLogManager.GetI18nString("File Invalidate");
+            } else {
+                vlcPlayerControl.Play(item.FileName, second);
+                setLabelPlayerStateByRate(vlcPlayerControl.JumpRate);
+            }
+            displayPlayerControlbar(labelPlayerState.Text);
+            displayPlayerLableInfo(labelPlayerState.Text);
+        }
+
+        private void changeRate(double rate) {
+            if (!isOpen())
+                return;
+            backwardTimer.Stop();
+            setRate(rate);
+            vlcPlayerControl.Play();
+            setLabelPlayerStateByRate(rate);
+            displayPlayerControlbar(labelPlayerState.Text);
+        }
+
+        private bool isOpen() {
+            return playlistEditorControl.Playlist.CurrentItem != null && labelPlayerState.Text != eLogManager.GetI18nString("File Invalidate");
+        }
+
+        private void setPlayerState(string state) {
+            labelPlayerState.Text = eLogManager.GetI18nString(state);
+            displayPlayerControlbar(labelPlayerState.Text);
+        }
+
+        //速度: Fast/Slow/Back 選的
+        private void setRate(double rate) {
+            vlcPlayerControl.JumpRate = rate;
+            vlcPlayerControl.CurrentPercent = (int)(rate * 100);
+            vlcPlayerControl.Rate = rate > 0 ? (float)rate : 1;
+        }
+
+        //影片中的秒數 (從錄影開始)
+        private double currentSecond() {
+            return playlistEditorControl.Playlist.CurrentItem.durationStartTime.TotalSeconds + vlcPlayerControl.Time.TotalSeconds;
+        }
+
+        private void playerTimer_Tick(object sender, EventArgs e) {
+            SimplePlayer.Playlist.PlaylistItem item = playlistEditorControl.Playlist.CurrentItem;
+            if (!isOpen())
+                return;
+            if (vlcPlayerControl.IsEnded) {
+                if (playlistEditorControl.Playlist.hasNext_notCycle())
+                    playItem(playlistEditorControl.Playlist.CurrentIndex + 1, 0);
+                else {
+                    vlcPlayerControl.Stop();
+                    setPlayerState("Stop");
+                }
+                return;
+            }
+            double second = currentSecond();
+            double length = playMovieFrom == eLogManager.GetI18nString("Play video from record") ? totalSecond : item.Duration.TotalSeconds;
+            displayTimeLabelByTimeSpan(labelCurrentTime, TimeSpan.FromSeconds((int)second));
+            sliderMovedByTimer = true;
+            colorSliderPosition.Value = length > 0 ? Math.Min(colorSliderPosition.Maximum, (int)(second * colorSliderPosition.Maximum / length)) : 0;
+            sliderMovedByTimer = false;
+        }
+
+        private void backwardTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e) {
+            if (vlcPlayerControl.JumpRate >= 0)
+                return;
+            double second = vlcPlayerControl.Time.TotalSeconds + vlcPlayerControl.JumpRate * backwardTimer.Interval / 1000;
+            if (second > 0) {
+                vlcPlayerControl.Time = TimeSpan.FromSeconds(second);
+                return;
+            }
+            backwardTimer.Stop();
+            setRate(1);
+            vlcPlayerControl.Time = TimeSpan.Zero;
+            setPlayerState("Pause");
         }
 
         private void panelTPItemImgDoubleClickProcedure(Panel panelTPItem, PictureBox panelTPItemImg, int offset) {
@@ -93,6 +220,10 @@ namespace SimplePlayer
         }
 
         private void openDirectoryToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            if (direct != null && Directory.Exists(direct)) dialog.SelectedPath = direct;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                openVideoFolder(dialog.SelectedPath, eLogManager.GetI18nString("Play video from directory"));
         }
 
         private void playVideoByTimeToolStripMenuItem_Click_debug(object sender, EventArgs e) {
@@ -147,9 +278,14 @@ namespace SimplePlayer
         }
 
         private void trackbarPosition_ValueChanged(object sender, EventArgs e) {
+            if (sliderMovedByTimer || !isOpen())
+                return;
+            vlcPlayerControl.Position = (float)((TrackBar)sender).Value / ((TrackBar)sender).Maximum;
         }
 
         private void trackbarVolume_ValueChanged(object sender, EventArgs e) {
+            volumeForSettingIni = ((TrackBar)sender).Value;
+            vlcPlayerControl.Volume = volumeForSettingIni * 100 / ((TrackBar)sender).Maximum;
         }
 
         private void buttonNext_Click(object sender, EventArgs e) {
@@ -183,45 +319,99 @@ namespace SimplePlayer
         }
 
         private void panelSoundMark_DoubleClick(object sender, EventArgs e) {
+            panelSoundMark_Click(sender, e);
         }
 
         private void panelSoundMark_Click(object sender, EventArgs e) {
+            vlcPlayerControl.Mute = !vlcPlayerControl.Mute;
+            panelSoundMark.BackgroundImage = vlcPlayerControl.Mute ? sound_muteImage : soundImage;
         }
 
         private void tableLayoutPanel2_Resize(object sender, EventArgs e) {
+            displayTimeLabelByString(labelCurrentTime, "");
+            displayTimeLabelByString(labelDuration, "");
         }
 
         private void buttonFastBackward_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            double rate = vlcPlayerControl.JumpRate;
+            setRate(rate <= -1 && rate > -8 ? rate * 2 : -1);
+            vlcPlayerControl.Pause();
+            backwardTimer.Start();
+            setLabelPlayerStateByRate(vlcPlayerControl.JumpRate);
+            displayPlayerControlbar(labelPlayerState.Text);
         }
 
         private void buttonFast_Click(object sender, EventArgs e) {
+            double rate = vlcPlayerControl.JumpRate;
+            changeRate(rate >= 1 && rate < 16 ? rate * 2 : 2);
         }
 
         private void buttonStepForward_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            backwardTimer.Stop();
+            setRate(1);
+            vlcPlayerControl.NextFrame();
+            setPlayerState("Step Forward");
         }
 
         private void buttonPlay_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            if (labelPlayerState.Text == eLogManager.GetI18nString("Play")) {
+                vlcPlayerControl.Pause();
+                setPlayerState("Pause");
+            } else {
+                backwardTimer.Stop();
+                setRate(1);
+                vlcPlayerControl.Play();
+                setPlayerState("Play");
+            }
         }
 
         private void buttonNextFile_Click(object sender, EventArgs e) {
+            if (playlistEditorControl.Playlist.hasNext_notCycle())
+                playItem(playlistEditorControl.Playlist.CurrentIndex + 1, 0);
         }
 
         private void buttonPreviousFile_Click(object sender, EventArgs e) {
+            if (playlistEditorControl.Playlist.hasPrev_notCycle())
+                playItem(playlistEditorControl.Playlist.CurrentIndex - 1, 0);
         }
 
         private void buttonStepBackward_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            backwardTimer.Stop();
+            setRate(1);
+            vlcPlayerControl.Pause();
+            float fps = playlistEditorControl.Playlist.CurrentItem.FPS;
+            vlcPlayerControl.Time = TimeSpan.FromSeconds(Math.Max(0, vlcPlayerControl.Time.TotalSeconds - (fps > 0 ? 1 / fps : 0.04)));
+            setPlayerState("Step Backward");
         }
 
         private void buttonStop_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            backwardTimer.Stop();
+            setRate(1);
+            vlcPlayerControl.Stop();
+            setPlayerState("Stop");
         }
 
         private void buttonSlow_Click(object sender, EventArgs e) {
+            double rate = vlcPlayerControl.JumpRate;
+            changeRate(rate > 0.125 && rate < 1 ? rate / 2 : 0.5);
         }
 
         private void vlcPlayerControlPanel_Resize(object sender, EventArgs e) {
+            vlcPlayerControl.Size = vlcPlayerControlPanel.ClientSize;
         }
 
         private void splitContainer1_Panel1_Resize(object sender, EventArgs e) {
+            vlcPlayerControlPanel.Height = Math.Max(0, splitContainer1.Panel1.Height - controlPanel.Height);
         }
 
         private void MainWindow_SizeChanged(object sender, EventArgs e) {

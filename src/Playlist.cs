@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using DZ.MediaPlayer.Vlc.WindowsForms;
 
 namespace SimplePlayer.Playlist
 {
@@ -65,6 +66,7 @@ namespace SimplePlayer.Playlist
         public PlaylistItem(string fileName)
         {
             FileName = fileName;
+            VlcPlayerControl.ReadMediaInfo(fileName, out Duration, out Width, out Height, out FPS);
         }
 
         public string ShortFileName

@@ -39,6 +39,42 @@ namespace ePlayer.Tests
             return Get<Control>(label).Text;
         }
 
+        // Runs the action; the first other window it opens is handed to answer (closed when answer is null).
+        // Returns that window's message (a MessageBox's text), or null when none opened.
+        public string Dialog(Action action, Action<Form> answer = null)
+        {
+            string message = null;
+            bool seen = false;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form == Form || !form.Visible || seen) continue;
+                    seen = true;
+                    timer.Stop();
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    message = text != null ? (string)text.GetValue(form) : form.Text;
+                    if (answer != null) answer(form); else form.Close();
+                    return;
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return message;
+        }
+
+        // Pumps until the condition holds, for at most the given time.
+        public static bool Until(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition() && DateTime.Now < end)
+                Pump(20);
+            return condition();
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
