@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using DZ.MediaPlayer.Vlc;
@@ -99,8 +100,66 @@ namespace SimplePlayer
             SimplePlayer.Playlist.Playlist playlist = playlistEditorControl.Playlist;
             playlist.Items.Clear();
             foreach (string file in files)
-                playlist.Items.Add(new SimplePlayer.Playlist.PlaylistItem(file));
+                playlist.Items.Add(new SimplePlayer.Playlist.PlaylistItem(file, snapshotsBufferPath));
+            TimeSpan start = TimeSpan.Zero;
+            if (playFromRecord()) {
+                foreach (SimplePlayer.Playlist.PlaylistItem item in playlist.Items) {
+                    item.durationStartTime = start;
+                    start += item.Duration;
+                }
+                recordStartTime = Path.GetFileNameWithoutExtension(files[0]);
+                DateTime time;
+                if (playlist.Items[0].gpsData.Count > 0 && gprmcTime(playlist.Items[0].gpsData[0], out time))
+                    recordStartTime = time.ToString("yy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            }
+            totalSecond = (int)start.TotalSeconds;
             playItem(0, 0);
+
+            int count = playFromRecord() ? (totalSecond + intervalMin * 60 - 1) / (intervalMin * 60) : playlist.Items.Count;
+            maxPage = Math.Max(1, (count + 8) / 9);
+            comboBoxPage.Items.Clear();
+            for (int page = 1; page <= maxPage; page++)
+                comboBoxPage.Items.Add(page.ToString());
+            comboBoxPage.SelectedIndex = 0;
+        }
+
+        private bool playFromRecord() {
+            return playMovieFrom == eLogManager.GetI18nString("Play video from record");
+        }
+
+        //$GPRMC 的日期與時間
+        private static bool gprmcTime(string gprmc, out DateTime time) {
+            string[] fields = gprmc.Split(',');
+            time = DateTime.MinValue;
+            return fields.Length > 9 && fields[1].Length >= 6 && DateTime.TryParseExact(fields[9] + fields[1].Substring(0, 6), "ddMMyyHHmmss",
+                System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out time);
+        }
+
+        //錄影中的第幾個檔案
+        private int recordItemIndex(double second) {
+            List<SimplePlayer.Playlist.PlaylistItem> items = playlistEditorControl.Playlist.Items;
+            int index = 0;
+            while (index < items.Count - 1 && items[index + 1].durationStartTime.TotalSeconds <= second)
+                index++;
+            return index;
+        }
+
+        private void playRecordAt(double second) {
+            int index = recordItemIndex(second);
+            double offset = second - playlistEditorControl.Playlist.Items[index].durationStartTime.TotalSeconds;
+            if (index != playlistEditorControl.Playlist.CurrentIndex || labelPlayerState.Text == eLogManager.GetI18nString("Stop"))
+                playItem(index, offset);
+            else
+                vlcPlayerControl.Time = TimeSpan.FromSeconds(offset);
+        }
+
+        private void playVideoByTime(string text) {
+            TimeSpan time;
+            if (!TimeSpan.TryParseExact(text.Trim(), @"hh\:mm\:ss", System.Globalization.CultureInfo.InvariantCulture, out time) || time.TotalSeconds >= totalSecond) {
+                MessageBox.Show(this, eLogManager.GetI18nString("Please enter a time within the record (hh:mm:ss)."), Text);
+                return;
+            }
+            playRecordAt(time.TotalSeconds);
         }
 
         private void playItem(int index, double second) {
@@ -164,7 +223,7 @@ namespace SimplePlayer
                 return;
             }
             double second = currentSecond();
-            double length = playMovieFrom == eLogManager.GetI18nString("Play video from record") ? totalSecond : item.Duration.TotalSeconds;
+            double length = playFromRecord() ? totalSecond : item.Duration.TotalSeconds;
             displayTimeLabelByTimeSpan(labelCurrentTime, TimeSpan.FromSeconds((int)second));
             sliderMovedByTimer = true;
             colorSliderPosition.Value = length > 0 ? Math.Min(colorSliderPosition.Maximum, (int)(second * colorSliderPosition.Maximum / length)) : 0;
@@ -186,6 +245,17 @@ namespace SimplePlayer
         }
 
         private void panelTPItemImgDoubleClickProcedure(Panel panelTPItem, PictureBox panelTPItemImg, int offset) {
+            if (panelTPItemImg.BackgroundImage == null)
+                return;
+            int number = comboBoxPage.SelectedIndex * 9 + offset - 1;
+            if (playFromRecord())
+                playRecordAt(number * intervalMin * 60);
+            else
+                playItem(number, 0);
+            if (redPanel != null)
+                redPanel.BackColor = panelTPItem.Parent.BackColor;
+            redPanel = panelTPItem;
+            redPanel.BackColor = Color.Red;
         }
 
         private void panelTPItem1Img_DoubleClick(object sender, EventArgs e) {
@@ -217,6 +287,10 @@ namespace SimplePlayer
         }
 
         private void openRecordToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            if (direct != null && Directory.Exists(direct)) dialog.SelectedPath = direct;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                openVideoFolder(dialog.SelectedPath, eLogManager.GetI18nString("Play video from record"));
         }
 
         private void openDirectoryToolStripMenuItem_Click_debug(object sender, EventArgs e) {
@@ -227,6 +301,29 @@ namespace SimplePlayer
         }
 
         private void playVideoByTimeToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+            if (!playFromRecord() || playlistEditorControl.Playlist.CurrentItem == null) {
+                MessageBox.Show(this, eLogManager.GetI18nString("Please play video from record first."), Text);
+                return;
+            }
+            Form dialog = new Form();
+            TextBox timeBox = new TextBox();
+            Button okButton = new Button();
+            dialog.Text = eLogManager.GetI18nString("Play video by time");
+            dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+            dialog.MinimizeBox = dialog.MaximizeBox = false;
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.ClientSize = new Size(220, 40);
+            timeBox.Location = new Point(10, 10);
+            timeBox.Width = 110;
+            timeBox.Text = timeSpanToString(TimeSpan.FromSeconds((int)currentSecond()));
+            okButton.Location = new Point(130, 8);
+            okButton.Text = eLogManager.GetI18nString("OK");
+            okButton.DialogResult = DialogResult.OK;
+            dialog.Controls.Add(timeBox);
+            dialog.Controls.Add(okButton);
+            dialog.AcceptButton = okButton;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                playVideoByTime(timeBox.Text);
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -280,7 +377,10 @@ namespace SimplePlayer
         private void trackbarPosition_ValueChanged(object sender, EventArgs e) {
             if (sliderMovedByTimer || !isOpen())
                 return;
-            vlcPlayerControl.Position = (float)((TrackBar)sender).Value / ((TrackBar)sender).Maximum;
+            if (playFromRecord())
+                playRecordAt((double)((TrackBar)sender).Value * totalSecond / ((TrackBar)sender).Maximum);
+            else
+                vlcPlayerControl.Position = (float)((TrackBar)sender).Value / ((TrackBar)sender).Maximum;
         }
 
         private void trackbarVolume_ValueChanged(object sender, EventArgs e) {
@@ -289,12 +389,23 @@ namespace SimplePlayer
         }
 
         private void buttonNext_Click(object sender, EventArgs e) {
+            if (comboBoxPage.SelectedIndex >= 0 && comboBoxPage.SelectedIndex < maxPage - 1)
+                comboBoxPage.SelectedIndex++;
         }
 
         private void buttonPrevious_Click(object sender, EventArgs e) {
+            if (comboBoxPage.SelectedIndex > 0)
+                comboBoxPage.SelectedIndex--;
         }
 
         private void comboBoxPage_SelectedIndexChanged(object sender, EventArgs e) {
+            if (comboBoxPage.SelectedIndex < 0)
+                return;
+            buttonNext.Enabled = buttonPrevious.Enabled = comboBoxPage.Enabled = false;
+            displayTotalPageButton();
+            Thread thread = new Thread(displayTotalPagePanelImage);
+            thread.IsBackground = true;
+            thread.Start(comboBoxPage.SelectedIndex + 1);
         }
 
         private void buttonSnapshot_Click(object sender, EventArgs e) {

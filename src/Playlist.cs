@@ -52,7 +52,7 @@ namespace SimplePlayer.Playlist
     }
 
     /// <summary>
-    /// One video file of the playlist.
+    /// One video file of the playlist, with its data file (same name, .txt) when the DVR wrote one.
     /// </summary>
     public class PlaylistItem
     {
@@ -62,11 +62,25 @@ namespace SimplePlayer.Playlist
         public int Width;
         public int Height;
         public TimeSpan durationStartTime;
+        // one $GPRMC line a second, each with its alarm fields, and the device information lines
+        public List<string> gpsData = new List<string>();
+        public List<string> deviceInfo = new List<string>();
+        private bool hasData;
+        private string bufferPath;
 
-        public PlaylistItem(string fileName)
+        public PlaylistItem(string fileName, string bufferPath)
         {
             FileName = fileName;
+            this.bufferPath = bufferPath;
             VlcPlayerControl.ReadMediaInfo(fileName, out Duration, out Width, out Height, out FPS);
+            string dataFile = Path.ChangeExtension(fileName, ".txt");
+            hasData = File.Exists(dataFile);
+            if (!hasData) return;
+            foreach (string line in File.ReadAllLines(dataFile))
+            {
+                if (line.StartsWith("$GPRMC")) gpsData.Add(line.Trim());
+                else if (line.Trim().Length > 0) deviceInfo.Add(line.Trim());
+            }
         }
 
         public string ShortFileName
@@ -74,13 +88,19 @@ namespace SimplePlayer.Playlist
             get { return Path.GetFileName(FileName); }
         }
 
+        // a DVR recording holds the four cameras in one quad picture
         public bool hasCH()
         {
-            return false;
+            return hasData;
         }
 
+        // a 90x70 PNG of that second, made once and kept in the buffer folder
         public string getPreviewImg(int second)
         {
+            string img = Path.Combine(bufferPath, Path.GetFileNameWithoutExtension(FileName) + "_" + (FileName.GetHashCode() & 0x7fffffff)
+                + "_" + new FileInfo(FileName).Length + "_" + second + ".png");
+            if (File.Exists(img) || VlcPlayerControl.GrabFrame(FileName, second, img, 90, 70))
+                return img;
             return null;
         }
     }

@@ -11,7 +11,10 @@ namespace ePlayer.Tests
             string folder = Path.Combine(Path.GetTempPath(), "ePlayerTest" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             foreach (string file in files)
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", file), Path.Combine(folder, file));
+            {
+                string[] names = file.Split(':');
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", names[0]), Path.Combine(folder, names[names.Length - 1]));
+            }
             return folder;
         }
 

@@ -39,24 +39,23 @@ namespace ePlayer.Tests
             return Get<Control>(label).Text;
         }
 
-        // Runs the action; the first other window it opens is handed to answer (closed when answer is null).
-        // Returns that window's message (a MessageBox's text), or null when none opened.
+        // Runs the action; each other window it opens is handed to answer (closed when answer is null),
+        // and each MessageBox is closed. Returns the last MessageBox's text, or null when none opened.
         public string Dialog(Action action, Action<Form> answer = null)
         {
             string message = null;
-            bool seen = false;
+            System.Collections.Generic.List<Form> seen = new System.Collections.Generic.List<Form>();
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form == Form || !form.Visible || seen) continue;
-                    seen = true;
-                    timer.Stop();
+                    if (form == Form || !form.Visible || seen.Contains(form)) continue;
+                    seen.Add(form);
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    message = text != null ? (string)text.GetValue(form) : form.Text;
-                    if (answer != null) answer(form); else form.Close();
+                    if (text != null) message = (string)text.GetValue(form);
+                    if (text == null && answer != null) answer(form); else form.Close();
                     return;
                 }
             };

@@ -140,7 +140,7 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
         /// <summary>Writes the frame now shown (the channel's quarter when CH is set) as a PNG.</summary>
         public bool TakeSnapshot(string pngFileName)
         {
-            return player != IntPtr.Zero && libvlc_video_take_snapshot(player, 0, pngFileName, 0, 0) == 0;
+            return player != IntPtr.Zero && libvlc_video_take_snapshot(player, 0, pngFileName, 0, 0) == 0 && System.IO.File.Exists(pngFileName);
         }
 
         private void applyCrop()
@@ -206,7 +206,7 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
                     if (state >= 5) break;
                     uint w, h;
                     if (state == 3 && libvlc_video_get_size(grabber, 0, out w, out h) == 0 && w > 0)
-                        done = libvlc_video_take_snapshot(grabber, 0, pngFileName, (uint)width, (uint)height) == 0;
+                        done = libvlc_video_take_snapshot(grabber, 0, pngFileName, (uint)width, (uint)height) == 0 && System.IO.File.Exists(pngFileName);
                 }
                 libvlc_media_player_stop(grabber);
                 libvlc_media_player_release(grabber);
