@@ -50,6 +50,7 @@ namespace SimplePlayer
             sendGPSDataToMapTimer = new System.Timers.Timer(1000);
             sendGPSDataToMapTimer.SynchronizingObject = this;
             backwardTimer.Elapsed += backwardTimer_Elapsed;
+            sendGPSDataToMapTimer.Elapsed += sendGPSDataToMapTimer_Elapsed;
             playerTimer = new UITimer(components);
             playerTimer.Interval = 200;
             playerTimer.Tick += playerTimer_Tick;
@@ -153,6 +154,90 @@ namespace SimplePlayer
                 vlcPlayerControl.Time = TimeSpan.FromSeconds(offset);
         }
 
+        //GPS Info 與 Alarm Event: 這一秒的 $GPRMC|DI1..DI6|DO1..DO2|motion detect|video loss
+        private void displayGPSData(SimplePlayer.Playlist.PlaylistItem item, int second) {
+            string[] parts = (second < item.gpsData.Count ? item.gpsData[second] : "").Split('|');
+            string[] fields = parts[0].Split(',');
+            double knots;
+            labelGPRMC.Text = parts[0];
+            if (fields.Length > 7 && fields[2] == "A" && double.TryParse(fields[7], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out knots)) {
+                latitude.Text = fields[4] + fields[3];
+                longitude.Text = fields[6] + fields[5];
+                speed.Text = (knots * 1.852).ToString("000.0", System.Globalization.CultureInfo.InvariantCulture);
+            } else
+                latitude.Text = longitude.Text = speed.Text = "";
+            string alarms = string.Join("", parts, 1, parts.Length - 1);
+            PictureBox[] lights = { panelDl1, panelDl2, panelDl3, panelDl4, panelDl5, panelDl6, panelDO1, panelDO2, panelMotionDetect, panelVideoLoss };
+            for (int i = 0; i < lights.Length; i++)
+                lights[i].BackgroundImage = i < alarms.Length && alarms[i] == '1' ? light_redImage : light_grayImage;
+        }
+
+        //錄影 (或目前檔案) 的 $GPRMC
+        private List<string> gpsSentences() {
+            List<string> sentences = new List<string>();
+            foreach (SimplePlayer.Playlist.PlaylistItem item in playlistEditorControl.Playlist.Items)
+                if (playFromRecord() || item == playlistEditorControl.Playlist.CurrentItem)
+                    foreach (string line in item.gpsData)
+                        sentences.Add(line.Split('|')[0]);
+            return sentences;
+        }
+
+        private void saveGpsTxt(string fileName) {
+            File.WriteAllLines(fileName, gpsSentences().ToArray());
+        }
+
+        private void sendGPSDataToMapTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e) {
+            if (mapForm == null || mapForm.IsDisposed) {
+                sendGPSDataToMapTimer.Stop();
+                return;
+            }
+            int position = -1;
+            SimplePlayer.Playlist.PlaylistItem current = playlistEditorControl.Playlist.CurrentItem;
+            if (current != null) {
+                position = (int)vlcPlayerControl.Time.TotalSeconds;
+                for (int i = 0; playFromRecord() && i < playlistEditorControl.Playlist.CurrentIndex; i++)
+                    position += playlistEditorControl.Playlist.Items[i].gpsData.Count;
+            }
+            mapForm.showTrack(gpsSentences(), position);
+        }
+
+        private void setCH(int ch) {
+            if (!isOpen() || !playlistEditorControl.Playlist.CurrentItem.hasCH())
+                return;
+            vlcPlayerControl.CH = ch;
+            displayCH(labelPlayerState.Text);
+        }
+
+        private void showChildForm(Form form, int state, int x, int y, int width, int height) {
+            if (width > 0) {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Bounds = new Rectangle(x, y, width, height);
+            }
+            form.WindowState = (FormWindowState)state;
+            form.Move += childForm_Changed;
+            form.Resize += childForm_Changed;
+            form.Show(this);
+        }
+
+        //Map 與 DeviceInfo 視窗的狀態, 位置與大小
+        private void childForm_Changed(object sender, EventArgs e) {
+            Form form = (Form)sender;
+            Rectangle bounds = form.WindowState == FormWindowState.Normal ? form.Bounds : form.RestoreBounds;
+            if (form == mapForm) {
+                mapFormState = (int)form.WindowState;
+                mapFormX = bounds.X;
+                mapFormY = bounds.Y;
+                mapFormWidth = bounds.Width;
+                mapFormHeight = bounds.Height;
+            } else {
+                deviceInfoFormState = (int)form.WindowState;
+                deviceInfoFormX = bounds.X;
+                deviceInfoFormY = bounds.Y;
+                deviceInfoFormWidth = bounds.Width;
+                deviceInfoFormHeight = bounds.Height;
+            }
+        }
+
         private void playVideoByTime(string text) {
             TimeSpan time;
             if (!TimeSpan.TryParseExact(text.Trim(), @"hh\:mm\:ss", System.Globalization.CultureInfo.InvariantCulture, out time) || time.TotalSeconds >= totalSecond) {
@@ -167,6 +252,10 @@ namespace SimplePlayer
             if (vlcPlayerControl.JumpRate < 0) setRate(1);
             playlistEditorControl.Playlist.CurrentIndex = index;
             SimplePlayer.Playlist.PlaylistItem item = playlistEditorControl.Playlist.CurrentItem;
+            if (!item.hasCH())
+                vlcPlayerControl.CH = 0;
+            if (deviceInfoForm != null && !deviceInfoForm.IsDisposed)
+                deviceInfoForm.showDeviceInfo(item.deviceInfo);
             if (item.Width == 0) {
                 vlcPlayerControl.Stop();
                 labelPlayerState.Text = eLogManager.GetI18nString("File Invalidate");
@@ -225,6 +314,7 @@ namespace SimplePlayer
             double second = currentSecond();
             double length = playFromRecord() ? totalSecond : item.Duration.TotalSeconds;
             displayTimeLabelByTimeSpan(labelCurrentTime, TimeSpan.FromSeconds((int)second));
+            displayGPSData(item, (int)(second - item.durationStartTime.TotalSeconds));
             sliderMovedByTimer = true;
             colorSliderPosition.Value = length > 0 ? Math.Min(colorSliderPosition.Maximum, (int)(second * colorSliderPosition.Maximum / length)) : 0;
             sliderMovedByTimer = false;
@@ -360,15 +450,38 @@ namespace SimplePlayer
         }
 
         private void mapToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (mapForm == null || mapForm.IsDisposed) {
+                mapForm = new MapForm();
+                showChildForm(mapForm, mapFormState, mapFormX, mapFormY, mapFormWidth, mapFormHeight);
+            }
+            mapForm.Activate();
+            sendGPSDataToMapTimer_Elapsed(sender, null);
+            sendGPSDataToMapTimer.Start();
         }
 
         private void deviceInfoToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (deviceInfoForm == null || deviceInfoForm.IsDisposed) {
+                deviceInfoForm = new DeviceInfoForm();
+                showChildForm(deviceInfoForm, deviceInfoFormState, deviceInfoFormX, deviceInfoFormY, deviceInfoFormWidth, deviceInfoFormHeight);
+            }
+            deviceInfoForm.Activate();
+            if (playlistEditorControl.Playlist.CurrentItem != null)
+                deviceInfoForm.showDeviceInfo(playlistEditorControl.Playlist.CurrentItem.deviceInfo);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
         }
 
         private void gpstxtToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (gpsSentences().Count == 0) {
+                MessageBox.Show(this, eLogManager.GetI18nString("There is no GPS data."), Text);
+                return;
+            }
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "gpstxt (*.txt)|*.txt";
+            dialog.FileName = "gps.txt";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                saveGpsTxt(dialog.FileName);
         }
 
         private void configurationToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -412,18 +525,23 @@ namespace SimplePlayer
         }
 
         private void CH1234Button_Click(object sender, EventArgs e) {
+            setCH(0);
         }
 
         private void CH1Button_Click(object sender, EventArgs e) {
+            setCH(1);
         }
 
         private void CH2Button_Click(object sender, EventArgs e) {
+            setCH(2);
         }
 
         private void CH3Button_Click(object sender, EventArgs e) {
+            setCH(3);
         }
 
         private void CH4Button_Click(object sender, EventArgs e) {
+            setCH(4);
         }
 
         private void labelFrameRate_DoubleClick(object sender, EventArgs e) {

@@ -21,7 +21,12 @@ namespace ePlayer.Tests
 
         public T Get<T>(string name)
         {
-            return (T)typeof(MainWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+            return Field<T>(Form, name);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         public object Call(string name, params object[] args)
@@ -45,13 +50,15 @@ namespace ePlayer.Tests
         {
             string message = null;
             System.Collections.Generic.List<Form> seen = new System.Collections.Generic.List<Form>();
+            foreach (Form form in Application.OpenForms)
+                seen.Add(form);
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form == Form || !form.Visible || seen.Contains(form)) continue;
+                    if (!form.Visible || seen.Contains(form)) continue;
                     seen.Add(form);
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null) message = (string)text.GetValue(form);

@@ -24,6 +24,8 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
         private bool mute;
         private int videoWidth;
         private int videoHeight;
+        // the crop is applied again once the video output is there
+        private System.Windows.Forms.Timer cropTimer = new System.Windows.Forms.Timer();
 
         // the window's values that the control keeps
         public int CurrentPercent { get; set; }
@@ -34,6 +36,20 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
         public int y1 { get; set; }
         public int x2 { get; set; }
         public int y2 { get; set; }
+
+        public VlcPlayerControl()
+        {
+            cropTimer.Interval = 100;
+            cropTimer.Tick += delegate
+            {
+                uint width, height;
+                if (player == IntPtr.Zero || libvlc_video_get_size(player, 0, out width, out height) != 0
+                    || libvlc_media_player_get_time(player) <= time.TotalMilliseconds) return;
+                cropTimer.Stop();
+                libvlc_video_set_crop_geometry(player, null);
+                applyCrop();
+            };
+        }
 
         /// <summary>0: the whole quad picture; 1..4: the top-left, top-right, bottom-left, bottom-right quarter.</summary>
         public int CH
@@ -110,6 +126,7 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
             libvlc_audio_set_volume(player, volume);
             libvlc_audio_set_mute(player, mute ? 1 : 0);
             libvlc_media_player_set_rate(player, rate);
+            cropTimer.Start();
         }
 
         public void Play()
@@ -140,7 +157,7 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
         /// <summary>Writes the frame now shown (the channel's quarter when CH is set) as a PNG.</summary>
         public bool TakeSnapshot(string pngFileName)
         {
-            return player != IntPtr.Zero && libvlc_video_take_snapshot(player, 0, pngFileName, 0, 0) == 0 && System.IO.File.Exists(pngFileName);
+            return player != IntPtr.Zero && libvlc_video_take_snapshot(player, 0, pngFileName, (uint)(x2 - x1), (uint)(y2 - y1)) == 0 && System.IO.File.Exists(pngFileName);
         }
 
         private void applyCrop()
@@ -155,7 +172,7 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
             y1 = ch >= 3 ? videoHeight / 2 : 0;
             x2 = x1 + videoWidth / 2;
             y2 = y1 + videoHeight / 2;
-            if (player != IntPtr.Zero) libvlc_video_set_crop_geometry(player, (x2 - x1) + "x" + (y2 - y1) + "+" + x1 + "+" + y1);
+            if (player != IntPtr.Zero) libvlc_video_set_crop_geometry(player, x1 + "+" + y1 + "+" + (videoWidth - x2) + "+" + (videoHeight - y2));
         }
 
         /// <summary>Reads a file's duration, video size and frame rate; false when it holds no video libvlc can read.</summary>
@@ -216,6 +233,7 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
 
         protected override void Dispose(bool disposing)
         {
+            cropTimer.Dispose();
             if (player != IntPtr.Zero)
             {
                 libvlc_media_player_stop(player);
