@@ -13,6 +13,7 @@ using Microsoft.Win32;
 using System.Net.Sockets;
 using SimplePlayer.ShapeButton;
 using UITimer = System.Windows.Forms.Timer;
+using Configuration;
 
 namespace SimplePlayer
 {
@@ -57,7 +58,31 @@ namespace SimplePlayer
             playerTimer.Start();
             screenWidth = Screen.PrimaryScreen.WorkingArea.Width;
             screenHeight = Screen.PrimaryScreen.WorkingArea.Height;
+
+            Dictionary<string, string> settings = SettingIni.Read(Path.Combine(ePlayerAppDataPath, "setting.ini"));
+            colorSliderVolume.Value = SettingIni.Get(settings, "volume", colorSliderVolume.Value);
             trackbarVolume_ValueChanged(colorSliderVolume, EventArgs.Empty);
+            gPSInfoToolStripMenuItem.Checked = SettingIni.Get(settings, "gpsInfo", "True") == "True";
+            alarmToolStripMenuItem.Checked = SettingIni.Get(settings, "alarmEvent", "True") == "True";
+            previewToolStripMenuItem.Checked = SettingIni.Get(settings, "preview", "True") == "True";
+            displayRightPanel();
+            setDisplaySize(SettingIni.Get(settings, "displaySize", "Default"));
+            mainWindowWidth = SettingIni.Get(settings, "mainWindowWidth", 0);
+            mainWindowHeight = SettingIni.Get(settings, "mainWindowHeight", 0);
+            if (mainWindowWidth > 0 && mainWindowHeight > 0)
+                Bounds = new Rectangle(SettingIni.Get(settings, "mainWindowX", 0), SettingIni.Get(settings, "mainWindowY", 0), mainWindowWidth, mainWindowHeight);
+            mapFormState = SettingIni.Get(settings, "mapFormState", 0);
+            mapFormX = SettingIni.Get(settings, "mapFormX", 0);
+            mapFormY = SettingIni.Get(settings, "mapFormY", 0);
+            mapFormWidth = SettingIni.Get(settings, "mapFormWidth", 0);
+            mapFormHeight = SettingIni.Get(settings, "mapFormHeight", 0);
+            deviceInfoFormState = SettingIni.Get(settings, "deviceInfoFormState", 0);
+            deviceInfoFormX = SettingIni.Get(settings, "deviceInfoFormX", 0);
+            deviceInfoFormY = SettingIni.Get(settings, "deviceInfoFormY", 0);
+            deviceInfoFormWidth = SettingIni.Get(settings, "deviceInfoFormWidth", 0);
+            deviceInfoFormHeight = SettingIni.Get(settings, "deviceInfoFormHeight", 0);
+            direct = SettingIni.Get(settings, "direct", "");
+            snapshotsTargetPath = SettingIni.Get(settings, "snapshotsTargetPath", snapshotsTargetPath);
 
             labelPlayerState.Text = "";
             displayPlayerControlbar("");
@@ -82,6 +107,67 @@ namespace SimplePlayer
             }
             ClientSize = new Size(Math.Min(screenWidth, ClientSize.Width - vlcPlayerControlPanel.Width + width),
                 Math.Min(screenHeight, ClientSize.Height - vlcPlayerControlPanel.Height + height));
+        }
+
+        //GPS Info, Alarm Event, Preview 都不顯示時關閉右邊
+        private void displayRightPanel() {
+            GPS_InfoGroupBox.Visible = gPSInfoToolStripMenuItem.Checked;
+            AlarmEventGroupBox.Visible = alarmToolStripMenuItem.Checked;
+            groupBoxTotalPage.Visible = previewToolStripMenuItem.Checked;
+            splitContainer1.Panel2Collapsed = !(gPSInfoToolStripMenuItem.Checked || alarmToolStripMenuItem.Checked || previewToolStripMenuItem.Checked);
+            mainFormSize();
+        }
+
+        private void setDisplaySize(string size) {
+            displaySize = size;
+            halfToolStripMenuItem.Checked = size == "Half";
+            defaultToolStripMenuItem.Checked = size == "Default";
+            autoToolStripMenuItem.Checked = size == "Resizable";
+            mainFormSize();
+        }
+
+        private void keepMainWindowPlace() {
+            if (WindowState != FormWindowState.Normal)
+                return;
+            mainWindowX = Left;
+            mainWindowY = Top;
+            mainWindowWidth = Width;
+            mainWindowHeight = Height;
+        }
+
+        private void writeSettingIni() {
+            Dictionary<string, string> settings = new Dictionary<string, string>();
+            settings["volume"] = volumeForSettingIni.ToString();
+            settings["displaySize"] = displaySize;
+            settings["gpsInfo"] = gPSInfoToolStripMenuItem.Checked.ToString();
+            settings["alarmEvent"] = alarmToolStripMenuItem.Checked.ToString();
+            settings["preview"] = previewToolStripMenuItem.Checked.ToString();
+            settings["mainWindowX"] = mainWindowX.ToString();
+            settings["mainWindowY"] = mainWindowY.ToString();
+            settings["mainWindowWidth"] = mainWindowWidth.ToString();
+            settings["mainWindowHeight"] = mainWindowHeight.ToString();
+            settings["mapFormState"] = mapFormState.ToString();
+            settings["mapFormX"] = mapFormX.ToString();
+            settings["mapFormY"] = mapFormY.ToString();
+            settings["mapFormWidth"] = mapFormWidth.ToString();
+            settings["mapFormHeight"] = mapFormHeight.ToString();
+            settings["deviceInfoFormState"] = deviceInfoFormState.ToString();
+            settings["deviceInfoFormX"] = deviceInfoFormX.ToString();
+            settings["deviceInfoFormY"] = deviceInfoFormY.ToString();
+            settings["deviceInfoFormWidth"] = deviceInfoFormWidth.ToString();
+            settings["deviceInfoFormHeight"] = deviceInfoFormHeight.ToString();
+            settings["direct"] = direct;
+            settings["snapshotsTargetPath"] = snapshotsTargetPath;
+            SettingIni.Write(Path.Combine(ePlayerAppDataPath, "setting.ini"), settings);
+        }
+
+        //列印目前的畫面
+        private void printFrame() {
+            string file = Path.Combine(snapshotsTmpPath, "print.png");
+            if (!vlcPlayerControl.TakeSnapshot(file))
+                return;
+            using (streamToPrint = new MemoryStream(File.ReadAllBytes(file)))
+                docToPrint.Print();
         }
 
         private void openVideoFolder(string folder, string from) {
@@ -417,36 +503,53 @@ namespace SimplePlayer
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.AllowPrintToFile = false;
+            printDialog.Document = docToPrint;
+            if (printDialog.ShowDialog(this) == DialogResult.OK)
+                printFrame();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
+            Close();
         }
 
         private void halfToolStripMenuItem_Click(object sender, EventArgs e) {
+            setDisplaySize("Half");
         }
 
         private void defaultToolStripMenuItem_Click(object sender, EventArgs e) {
+            setDisplaySize("Default");
         }
 
         private void autoToolStripMenuItem_Click(object sender, EventArgs e) {
+            setDisplaySize("Resizable");
         }
 
         private void gPSInfoToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+            displayRightPanel();
         }
 
         private void gPSInfoToolStripMenuItem_Click(object sender, EventArgs e) {
+            gPSInfoToolStripMenuItem.Checked = !gPSInfoToolStripMenuItem.Checked;
         }
 
         private void alarmToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+            displayRightPanel();
         }
 
         private void alarmToolStripMenuItem_Click(object sender, EventArgs e) {
+            alarmToolStripMenuItem.Checked = !alarmToolStripMenuItem.Checked;
         }
 
         private void previewToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+            displayRightPanel();
         }
 
         private void previewToolStripMenuItem_Click(object sender, EventArgs e) {
+            previewToolStripMenuItem.Checked = !previewToolStripMenuItem.Checked;
         }
 
         private void mapToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -470,6 +573,7 @@ namespace SimplePlayer
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
+            MessageBox.Show(this, Text, eLogManager.GetI18nString("DVR Info"));
         }
 
         private void gpstxtToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -485,6 +589,10 @@ namespace SimplePlayer
         }
 
         private void configurationToolStripMenuItem_Click(object sender, EventArgs e) {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            dialog.SelectedPath = snapshotsTargetPath;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                snapshotsTargetPath = dialog.SelectedPath;
         }
 
         private void trackbarPosition_ValueChanged(object sender, EventArgs e) {
@@ -522,6 +630,13 @@ namespace SimplePlayer
         }
 
         private void buttonSnapshot_Click(object sender, EventArgs e) {
+            if (!isOpen())
+                return;
+            Directory.CreateDirectory(snapshotsTargetPath);
+            string file = Path.Combine(snapshotsTargetPath, Path.GetFileNameWithoutExtension(playlistEditorControl.Playlist.CurrentItem.FileName)
+                + "_" + timeSpanToString(TimeSpan.FromSeconds((int)currentSecond())).Replace(":", "") + ".png");
+            if (vlcPlayerControl.TakeSnapshot(file))
+                MessageBox.Show(this, eLogManager.GetI18nString("Snapshot saved:") + " " + file, Text);
         }
 
         private void CH1234Button_Click(object sender, EventArgs e) {
@@ -545,6 +660,8 @@ namespace SimplePlayer
         }
 
         private void labelFrameRate_DoubleClick(object sender, EventArgs e) {
+            buttonSlow.Visible = !buttonSlow.Visible;
+            autoToolStripMenuItem.Visible = buttonSlow.Visible;
         }
 
         private void panelSoundMark_DoubleClick(object sender, EventArgs e) {
@@ -644,21 +761,36 @@ namespace SimplePlayer
         }
 
         private void MainWindow_SizeChanged(object sender, EventArgs e) {
+            keepMainWindowPlace();
         }
 
         private void MainWindow_Move(object sender, EventArgs e) {
+            keepMainWindowPlace();
         }
 
         private void MainWindow_Resize(object sender, EventArgs e) {
+            keepMainWindowPlace();
         }
 
         private void MainWindow_ResizeEnd(object sender, EventArgs e) {
+            keepMainWindowPlace();
         }
 
         private void MainWindow_FormClosed(object sender, FormClosedEventArgs e) {
+            playerTimer.Stop();
+            backwardTimer.Stop();
+            sendGPSDataToMapTimer.Stop();
+            vlcPlayerControl.Stop();
+            writeSettingIni();
         }
 
         private void docToPrint_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+            using (Image image = Image.FromStream(streamToPrint)) {
+                Rectangle area = e.MarginBounds;
+                float scale = Math.Min((float)area.Width / image.Width, (float)area.Height / image.Height);
+                e.Graphics.DrawImage(image, area.X, area.Y, image.Width * scale, image.Height * scale);
+            }
+            e.HasMorePages = false;
         }
 
         private void panelTPItem8Img_DoubleClick(object sender, EventArgs e) {

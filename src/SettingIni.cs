@@ -20,6 +20,17 @@ namespace Configuration
             return settings;
         }
 
+        public static string Get(Dictionary<string, string> settings, string key, string value)
+        {
+            return settings.ContainsKey(key) ? settings[key] : value;
+        }
+
+        public static int Get(Dictionary<string, string> settings, string key, int value)
+        {
+            int result;
+            return settings.ContainsKey(key) && int.TryParse(settings[key], out result) ? result : value;
+        }
+
         public static void Write(string path, Dictionary<string, string> settings)
         {
             List<string> lines = new List<string>();

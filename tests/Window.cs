@@ -11,10 +11,24 @@ namespace ePlayer.Tests
     // The real MainWindow, shown, with its private members reached as the program's own code reaches them.
     public sealed class Window : IDisposable
     {
-        public readonly MainWindow Form = new MainWindow();
+        public readonly MainWindow Form;
 
-        public Window()
+        // the tests keep their settings and thumbnails apart from the user's
+        static Window()
         {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ePlayerTests"));
+        }
+
+        public static string SettingIni
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ePlayer", "setting.ini"); }
+        }
+
+        // a new start, with the settings of the last one when keepSettings is set
+        public Window(bool keepSettings = false)
+        {
+            if (!keepSettings) System.IO.File.Delete(SettingIni);
+            Form = new MainWindow();
             Form.Show();
             Pump(200);
         }
