@@ -110,6 +110,9 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
             {
                 player = libvlc_media_player_new(instance);
                 libvlc_media_player_set_xwindow(player, (uint)Handle.ToInt64());
+                // keys and mouse belong to the window, not to libvlc
+                libvlc_video_set_key_input(player, 0);
+                libvlc_video_set_mouse_input(player, 0);
             }
             else
                 libvlc_media_player_stop(player);
@@ -256,6 +259,8 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
         [DllImport("libvlc")] private static extern void libvlc_media_player_release(IntPtr player);
         [DllImport("libvlc")] private static extern void libvlc_media_player_set_media(IntPtr player, IntPtr media);
         [DllImport("libvlc")] private static extern void libvlc_media_player_set_xwindow(IntPtr player, uint drawable);
+        [DllImport("libvlc")] private static extern void libvlc_video_set_key_input(IntPtr player, uint on);
+        [DllImport("libvlc")] private static extern void libvlc_video_set_mouse_input(IntPtr player, uint on);
         [DllImport("libvlc")] private static extern int libvlc_media_player_play(IntPtr player);
         [DllImport("libvlc")] private static extern void libvlc_media_player_set_pause(IntPtr player, int pause);
         [DllImport("libvlc")] private static extern void libvlc_media_player_stop(IntPtr player);
