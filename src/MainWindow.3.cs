@@ -170,6 +170,13 @@ namespace SimplePlayer
                 docToPrint.Print();
         }
 
+        private void openVideoFolderByDialog(string from) {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            if (direct != null && Directory.Exists(direct)) dialog.SelectedPath = direct;
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                openVideoFolder(dialog.SelectedPath, from);
+        }
+
         private void openVideoFolder(string folder, string from) {
             List<string> files = new List<string>();
             foreach (string file in Directory.GetFiles(folder))
@@ -463,17 +470,11 @@ namespace SimplePlayer
         }
 
         private void openRecordToolStripMenuItem_Click_debug(object sender, EventArgs e) {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            if (direct != null && Directory.Exists(direct)) dialog.SelectedPath = direct;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
-                openVideoFolder(dialog.SelectedPath, eLogManager.GetI18nString("Play video from record"));
+            openVideoFolderByDialog(eLogManager.GetI18nString("Play video from record"));
         }
 
         private void openDirectoryToolStripMenuItem_Click_debug(object sender, EventArgs e) {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            if (direct != null && Directory.Exists(direct)) dialog.SelectedPath = direct;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
-                openVideoFolder(dialog.SelectedPath, eLogManager.GetI18nString("Play video from directory"));
+            openVideoFolderByDialog(eLogManager.GetI18nString("Play video from directory"));
         }
 
         private void playVideoByTimeToolStripMenuItem_Click_debug(object sender, EventArgs e) {
@@ -624,7 +625,13 @@ namespace SimplePlayer
                 return;
             buttonNext.Enabled = buttonPrevious.Enabled = comboBoxPage.Enabled = false;
             displayTotalPageButton();
-            Thread thread = new Thread(displayTotalPagePanelImage);
+            Thread thread = new Thread(delegate(object page) {
+                try {
+                    displayTotalPagePanelImage(page);
+                } catch (InvalidOperationException) {
+                    //視窗已關閉
+                }
+            });
             thread.IsBackground = true;
             thread.Start(comboBoxPage.SelectedIndex + 1);
         }
