@@ -105,7 +105,9 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
         /// <summary>Opens the file and plays it from the given second.</summary>
         public void Play(string fileName, double startSecond)
         {
-            if (instance == IntPtr.Zero) instance = libvlc_new(3, new string[] { "--no-video-title-show", "--no-snapshot-preview", "--quiet" });
+            TimeSpan length;
+            float fps;
+            ReadMediaInfo(fileName, out length, out videoWidth, out videoHeight, out fps);
             if (player == IntPtr.Zero)
             {
                 player = libvlc_media_player_new(instance);
@@ -116,9 +118,6 @@ namespace DZ.MediaPlayer.Vlc.WindowsForms
             }
             else
                 libvlc_media_player_stop(player);
-            TimeSpan length;
-            float fps;
-            ReadMediaInfo(fileName, out length, out videoWidth, out videoHeight, out fps);
             IntPtr media = libvlc_media_new_path(instance, fileName);
             if (startSecond > 0) libvlc_media_add_option(media, ":start-time=" + startSecond.ToString(System.Globalization.CultureInfo.InvariantCulture));
             libvlc_media_player_set_media(player, media);
