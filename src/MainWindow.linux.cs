@@ -611,6 +611,7 @@ namespace SimplePlayer
             System.Drawing.Image img;
             for (int i = 1; i <= 9; i++)
             {
+                getPanelTPItemImg(i).Name = "";
                 if (getPanelTPItemImg(i).BackgroundImage != null)
                 {
                     img = getPanelTPItemImg(i).BackgroundImage;
@@ -742,8 +743,12 @@ namespace SimplePlayer
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                if (logger.IsErrorEnabled) logger.Error(string.Format("Error when display totalPage: \r\n{0}", ex.StackTrace));
+                panelTPItemImg.Name = lableTP.Text = "";
+                if (offset == 9)
+                    buttonNext.Enabled = buttonPrevious.Enabled = comboBoxPage.Enabled = true;
             }
         }
 
