@@ -501,6 +501,7 @@ namespace SimplePlayer
             dialog.AcceptButton = okButton;
             if (dialog.ShowDialog(this) == DialogResult.OK)
                 playVideoByTime(timeBox.Text);
+            dialog.Dispose();
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -859,7 +860,7 @@ namespace SimplePlayer
             if (time.Days > 0) {
                 ret = time.Days + "- " + timeSpanToString(time);
             }
-            else if (totalSecond >= 86400 && playMovieFrom == "Play video from record" && timeLabel == this.labelCurrentTime)    //FIX: 1.2. (如果跨日了, time(48:00)會等於 0("00:00:00"), 這異於 Viewer.ocx 的表現 --> Viewer.ocx 會從 0("00:00:00") 到 "23:59:59" 這樣跑, 算是 Bug.
+            else if (totalSecond >= 86400 && playMovieFrom == eLogManager.GetI18nString("Play video from record") && timeLabel == this.labelCurrentTime)    //FIX: 1.2. (如果跨日了, time(48:00)會等於 0("00:00:00"), 這異於 Viewer.ocx 的表現 --> Viewer.ocx 會從 0("00:00:00") 到 "23:59:59" 這樣跑, 算是 Bug.
 
                 ret = "0- " + timeSpanToString(time);
             else

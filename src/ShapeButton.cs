@@ -70,6 +70,7 @@ namespace SimplePlayer.ShapeButton
             format.LineAlignment = align >= 0x100 ? StringAlignment.Far : align >= 0x10 ? StringAlignment.Center : StringAlignment.Near;
             using (Brush brush = new SolidBrush(ForeColor))
                 pe.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
+            format.Dispose();
         }
     }
 }
