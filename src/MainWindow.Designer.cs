@@ -271,7 +271,7 @@ namespace SimplePlayer {
 			this.openRecordToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
 			this.openRecordToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
 			this.openRecordToolStripMenuItem.Text = "&Play video from record";
-			this.openRecordToolStripMenuItem.Click += new System.EventHandler(this.openRecordToolStripMenuItem_Click_debug);
+			this.openRecordToolStripMenuItem.Click += new System.EventHandler(this.openRecordToolStripMenuItem_Click);
 			// 
 			// openDirectoryToolStripMenuItem
 			// 
@@ -279,7 +279,7 @@ namespace SimplePlayer {
 			this.openDirectoryToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.L)));
 			this.openDirectoryToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
 			this.openDirectoryToolStripMenuItem.Text = "P&lay video from directory";
-			this.openDirectoryToolStripMenuItem.Click += new System.EventHandler(this.openDirectoryToolStripMenuItem_Click_debug);
+			this.openDirectoryToolStripMenuItem.Click += new System.EventHandler(this.openDirectoryToolStripMenuItem_Click);
 			// 
 			// playVideoByTimeToolStripMenuItem
 			// 
@@ -287,7 +287,7 @@ namespace SimplePlayer {
 			this.playVideoByTimeToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
 			this.playVideoByTimeToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
 			this.playVideoByTimeToolStripMenuItem.Text = "Pla&y video by time";
-			this.playVideoByTimeToolStripMenuItem.Click += new System.EventHandler(this.playVideoByTimeToolStripMenuItem_Click_debug);
+			this.playVideoByTimeToolStripMenuItem.Click += new System.EventHandler(this.playVideoByTimeToolStripMenuItem_Click);
 			// 
 			// printToolStripMenuItem
 			// 

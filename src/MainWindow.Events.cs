@@ -469,15 +469,15 @@ namespace SimplePlayer
             panelTPItemImgDoubleClickProcedure(panelTPItem7, panelTPItem7Img, 7);
         }
 
-        private void openRecordToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+        private void openRecordToolStripMenuItem_Click(object sender, EventArgs e) {
             openVideoFolderByDialog(eLogManager.GetI18nString("Play video from record"));
         }
 
-        private void openDirectoryToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+        private void openDirectoryToolStripMenuItem_Click(object sender, EventArgs e) {
             openVideoFolderByDialog(eLogManager.GetI18nString("Play video from directory"));
         }
 
-        private void playVideoByTimeToolStripMenuItem_Click_debug(object sender, EventArgs e) {
+        private void playVideoByTimeToolStripMenuItem_Click(object sender, EventArgs e) {
             if (!playFromRecord() || playlistEditorControl.Playlist.CurrentItem == null) {
                 MessageBox.Show(this, eLogManager.GetI18nString("Please play video from record first."), Text);
                 return;

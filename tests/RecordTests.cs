@@ -9,7 +9,7 @@ namespace ePlayer.Tests
     {
         static string Answer(Window w, string time)
         {
-            return w.Dialog(() => w.Click("playVideoByTimeToolStripMenuItem_Click_debug"), form =>
+            return w.Dialog(() => w.Click("playVideoByTimeToolStripMenuItem_Click"), form =>
             {
                 form.Controls[0].Text = time;
                 ((Button)form.AcceptButton).PerformClick();
@@ -36,7 +36,7 @@ namespace ePlayer.Tests
         {
             using (Window w = new Window())
             {
-                Assert.Equal("Please play video from record first.", w.Dialog(() => w.Click("playVideoByTimeToolStripMenuItem_Click_debug")));
+                Assert.Equal("Please play video from record first.", w.Dialog(() => w.Click("playVideoByTimeToolStripMenuItem_Click")));
                 w.Call("openVideoFolder", PlayTests.Folder("quad.avi:rec1.avi", "quad.avi:rec2.avi", "quad.avi:rec3.avi"), "Play video from record");
                 Assert.Equal("rec1", w.Text("labelFileName"));
                 Assert.EndsWith("00:02:00", w.Text("labelDuration"));
