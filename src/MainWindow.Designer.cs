@@ -135,23 +135,23 @@ namespace SimplePlayer {
 			this.labelVideoLoss = new System.Windows.Forms.Label();
 			this.label9 = new System.Windows.Forms.Label();
 			this.labelDO4 = new System.Windows.Forms.Label();
-			this.labelDl4 = new System.Windows.Forms.Label();
+			this.labelDI4 = new System.Windows.Forms.Label();
 			this.labelDO3 = new System.Windows.Forms.Label();
-			this.labelDl3 = new System.Windows.Forms.Label();
+			this.labelDI3 = new System.Windows.Forms.Label();
 			this.labelDO2 = new System.Windows.Forms.Label();
-			this.labelDl2 = new System.Windows.Forms.Label();
+			this.labelDI2 = new System.Windows.Forms.Label();
 			this.labelDO1 = new System.Windows.Forms.Label();
-			this.labelDl1 = new System.Windows.Forms.Label();
+			this.labelDI1 = new System.Windows.Forms.Label();
 			this.panelVideoLoss = new System.Windows.Forms.PictureBox();
 			this.panelMotionDetect = new System.Windows.Forms.PictureBox();
-			this.panelDl6 = new System.Windows.Forms.PictureBox();
-			this.panelDl4 = new System.Windows.Forms.PictureBox();
-			this.panelDl5 = new System.Windows.Forms.PictureBox();
-			this.panelDl3 = new System.Windows.Forms.PictureBox();
+			this.panelDI6 = new System.Windows.Forms.PictureBox();
+			this.panelDI4 = new System.Windows.Forms.PictureBox();
+			this.panelDI5 = new System.Windows.Forms.PictureBox();
+			this.panelDI3 = new System.Windows.Forms.PictureBox();
 			this.panelDO2 = new System.Windows.Forms.PictureBox();
-			this.panelDl2 = new System.Windows.Forms.PictureBox();
+			this.panelDI2 = new System.Windows.Forms.PictureBox();
 			this.panelDO1 = new System.Windows.Forms.PictureBox();
-			this.panelDl1 = new System.Windows.Forms.PictureBox();
+			this.panelDI1 = new System.Windows.Forms.PictureBox();
 			this.GPS_InfoGroupBox = new System.Windows.Forms.GroupBox();
 			this.speed = new System.Windows.Forms.Label();
 			this.speedText = new System.Windows.Forms.Label();
@@ -223,14 +223,14 @@ namespace SimplePlayer {
 			this.AlarmEventGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.panelVideoLoss)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelMotionDetect)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl6)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl4)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl5)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl3)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI6)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI4)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI5)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI3)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelDO2)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelDO1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI1)).BeginInit();
 			this.GPS_InfoGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			PrintDialog printDialog1 = new PrintDialog();
@@ -1334,23 +1334,23 @@ namespace SimplePlayer {
 			this.AlarmEventGroupBox.Controls.Add(this.labelVideoLoss);
 			this.AlarmEventGroupBox.Controls.Add(this.label9);
 			this.AlarmEventGroupBox.Controls.Add(this.labelDO4);
-			this.AlarmEventGroupBox.Controls.Add(this.labelDl4);
+			this.AlarmEventGroupBox.Controls.Add(this.labelDI4);
 			this.AlarmEventGroupBox.Controls.Add(this.labelDO3);
-			this.AlarmEventGroupBox.Controls.Add(this.labelDl3);
+			this.AlarmEventGroupBox.Controls.Add(this.labelDI3);
 			this.AlarmEventGroupBox.Controls.Add(this.labelDO2);
-			this.AlarmEventGroupBox.Controls.Add(this.labelDl2);
+			this.AlarmEventGroupBox.Controls.Add(this.labelDI2);
 			this.AlarmEventGroupBox.Controls.Add(this.labelDO1);
-			this.AlarmEventGroupBox.Controls.Add(this.labelDl1);
+			this.AlarmEventGroupBox.Controls.Add(this.labelDI1);
 			this.AlarmEventGroupBox.Controls.Add(this.panelVideoLoss);
 			this.AlarmEventGroupBox.Controls.Add(this.panelMotionDetect);
-			this.AlarmEventGroupBox.Controls.Add(this.panelDl6);
-			this.AlarmEventGroupBox.Controls.Add(this.panelDl4);
-			this.AlarmEventGroupBox.Controls.Add(this.panelDl5);
-			this.AlarmEventGroupBox.Controls.Add(this.panelDl3);
+			this.AlarmEventGroupBox.Controls.Add(this.panelDI6);
+			this.AlarmEventGroupBox.Controls.Add(this.panelDI4);
+			this.AlarmEventGroupBox.Controls.Add(this.panelDI5);
+			this.AlarmEventGroupBox.Controls.Add(this.panelDI3);
 			this.AlarmEventGroupBox.Controls.Add(this.panelDO2);
-			this.AlarmEventGroupBox.Controls.Add(this.panelDl2);
+			this.AlarmEventGroupBox.Controls.Add(this.panelDI2);
 			this.AlarmEventGroupBox.Controls.Add(this.panelDO1);
-			this.AlarmEventGroupBox.Controls.Add(this.panelDl1);
+			this.AlarmEventGroupBox.Controls.Add(this.panelDI1);
 			this.AlarmEventGroupBox.Dock = System.Windows.Forms.DockStyle.Top;
 			this.AlarmEventGroupBox.Font = new System.Drawing.Font("Arial", 10.5F, System.Drawing.FontStyle.Bold);
 			this.AlarmEventGroupBox.Location = new System.Drawing.Point(0, 85);
@@ -1396,14 +1396,14 @@ namespace SimplePlayer {
 			this.labelDO4.TabIndex = 18;
 			this.labelDO4.Text = "DO4";
 			// 
-			// labelDl4
+			// labelDI4
 			// 
-			this.labelDl4.AutoSize = true;
-			this.labelDl4.Location = new System.Drawing.Point(27, 93);
-			this.labelDl4.Name = "labelDl4";
-			this.labelDl4.Size = new System.Drawing.Size(30, 16);
-			this.labelDl4.TabIndex = 17;
-			this.labelDl4.Text = "Dl4";
+			this.labelDI4.AutoSize = true;
+			this.labelDI4.Location = new System.Drawing.Point(27, 93);
+			this.labelDI4.Name = "labelDI4";
+			this.labelDI4.Size = new System.Drawing.Size(30, 16);
+			this.labelDI4.TabIndex = 17;
+			this.labelDI4.Text = "Dl4";
 			// 
 			// labelDO3
 			// 
@@ -1414,14 +1414,14 @@ namespace SimplePlayer {
 			this.labelDO3.TabIndex = 16;
 			this.labelDO3.Text = "DO3";
 			// 
-			// labelDl3
+			// labelDI3
 			// 
-			this.labelDl3.AutoSize = true;
-			this.labelDl3.Location = new System.Drawing.Point(27, 71);
-			this.labelDl3.Name = "labelDl3";
-			this.labelDl3.Size = new System.Drawing.Size(30, 16);
-			this.labelDl3.TabIndex = 15;
-			this.labelDl3.Text = "Dl3";
+			this.labelDI3.AutoSize = true;
+			this.labelDI3.Location = new System.Drawing.Point(27, 71);
+			this.labelDI3.Name = "labelDI3";
+			this.labelDI3.Size = new System.Drawing.Size(30, 16);
+			this.labelDI3.TabIndex = 15;
+			this.labelDI3.Text = "Dl3";
 			// 
 			// labelDO2
 			// 
@@ -1432,14 +1432,14 @@ namespace SimplePlayer {
 			this.labelDO2.TabIndex = 14;
 			this.labelDO2.Text = "DO2";
 			// 
-			// labelDl2
+			// labelDI2
 			// 
-			this.labelDl2.AutoSize = true;
-			this.labelDl2.Location = new System.Drawing.Point(27, 49);
-			this.labelDl2.Name = "labelDl2";
-			this.labelDl2.Size = new System.Drawing.Size(30, 16);
-			this.labelDl2.TabIndex = 13;
-			this.labelDl2.Text = "Dl2";
+			this.labelDI2.AutoSize = true;
+			this.labelDI2.Location = new System.Drawing.Point(27, 49);
+			this.labelDI2.Name = "labelDI2";
+			this.labelDI2.Size = new System.Drawing.Size(30, 16);
+			this.labelDI2.TabIndex = 13;
+			this.labelDI2.Text = "Dl2";
 			// 
 			// labelDO1
 			// 
@@ -1450,14 +1450,14 @@ namespace SimplePlayer {
 			this.labelDO1.TabIndex = 12;
 			this.labelDO1.Text = "DO1";
 			// 
-			// labelDl1
+			// labelDI1
 			// 
-			this.labelDl1.AutoSize = true;
-			this.labelDl1.Location = new System.Drawing.Point(27, 26);
-			this.labelDl1.Name = "labelDl1";
-			this.labelDl1.Size = new System.Drawing.Size(30, 16);
-			this.labelDl1.TabIndex = 11;
-			this.labelDl1.Text = "Dl1";
+			this.labelDI1.AutoSize = true;
+			this.labelDI1.Location = new System.Drawing.Point(27, 26);
+			this.labelDI1.Name = "labelDI1";
+			this.labelDI1.Size = new System.Drawing.Size(30, 16);
+			this.labelDI1.TabIndex = 11;
+			this.labelDI1.Text = "Dl1";
 			// 
 			// panelVideoLoss
 			// 
@@ -1481,49 +1481,49 @@ namespace SimplePlayer {
 			this.panelMotionDetect.TabIndex = 9;
 			this.panelMotionDetect.TabStop = false;
 			// 
-			// panelDl6
+			// panelDI6
 			// 
-			this.panelDl6.ErrorImage = null;
-			this.panelDl6.InitialImage = null;
-			this.panelDl6.Location = new System.Drawing.Point(145, 95);
-			this.panelDl6.Margin = new System.Windows.Forms.Padding(0);
-			this.panelDl6.Name = "panelDl6";
-			this.panelDl6.Size = new System.Drawing.Size(14, 14);
-			this.panelDl6.TabIndex = 8;
-			this.panelDl6.TabStop = false;
+			this.panelDI6.ErrorImage = null;
+			this.panelDI6.InitialImage = null;
+			this.panelDI6.Location = new System.Drawing.Point(145, 95);
+			this.panelDI6.Margin = new System.Windows.Forms.Padding(0);
+			this.panelDI6.Name = "panelDI6";
+			this.panelDI6.Size = new System.Drawing.Size(14, 14);
+			this.panelDI6.TabIndex = 8;
+			this.panelDI6.TabStop = false;
 			// 
-			// panelDl4
+			// panelDI4
 			// 
-			this.panelDl4.ErrorImage = null;
-			this.panelDl4.InitialImage = null;
-			this.panelDl4.Location = new System.Drawing.Point(10, 94);
-			this.panelDl4.Margin = new System.Windows.Forms.Padding(0);
-			this.panelDl4.Name = "panelDl4";
-			this.panelDl4.Size = new System.Drawing.Size(14, 14);
-			this.panelDl4.TabIndex = 7;
-			this.panelDl4.TabStop = false;
+			this.panelDI4.ErrorImage = null;
+			this.panelDI4.InitialImage = null;
+			this.panelDI4.Location = new System.Drawing.Point(10, 94);
+			this.panelDI4.Margin = new System.Windows.Forms.Padding(0);
+			this.panelDI4.Name = "panelDI4";
+			this.panelDI4.Size = new System.Drawing.Size(14, 14);
+			this.panelDI4.TabIndex = 7;
+			this.panelDI4.TabStop = false;
 			// 
-			// panelDl5
+			// panelDI5
 			// 
-			this.panelDl5.ErrorImage = null;
-			this.panelDl5.InitialImage = null;
-			this.panelDl5.Location = new System.Drawing.Point(145, 72);
-			this.panelDl5.Margin = new System.Windows.Forms.Padding(0);
-			this.panelDl5.Name = "panelDl5";
-			this.panelDl5.Size = new System.Drawing.Size(14, 14);
-			this.panelDl5.TabIndex = 6;
-			this.panelDl5.TabStop = false;
+			this.panelDI5.ErrorImage = null;
+			this.panelDI5.InitialImage = null;
+			this.panelDI5.Location = new System.Drawing.Point(145, 72);
+			this.panelDI5.Margin = new System.Windows.Forms.Padding(0);
+			this.panelDI5.Name = "panelDI5";
+			this.panelDI5.Size = new System.Drawing.Size(14, 14);
+			this.panelDI5.TabIndex = 6;
+			this.panelDI5.TabStop = false;
 			// 
-			// panelDl3
+			// panelDI3
 			// 
-			this.panelDl3.ErrorImage = null;
-			this.panelDl3.InitialImage = null;
-			this.panelDl3.Location = new System.Drawing.Point(10, 72);
-			this.panelDl3.Margin = new System.Windows.Forms.Padding(0);
-			this.panelDl3.Name = "panelDl3";
-			this.panelDl3.Size = new System.Drawing.Size(14, 14);
-			this.panelDl3.TabIndex = 5;
-			this.panelDl3.TabStop = false;
+			this.panelDI3.ErrorImage = null;
+			this.panelDI3.InitialImage = null;
+			this.panelDI3.Location = new System.Drawing.Point(10, 72);
+			this.panelDI3.Margin = new System.Windows.Forms.Padding(0);
+			this.panelDI3.Name = "panelDI3";
+			this.panelDI3.Size = new System.Drawing.Size(14, 14);
+			this.panelDI3.TabIndex = 5;
+			this.panelDI3.TabStop = false;
 			// 
 			// panelDO2
 			// 
@@ -1536,16 +1536,16 @@ namespace SimplePlayer {
 			this.panelDO2.TabIndex = 4;
 			this.panelDO2.TabStop = false;
 			// 
-			// panelDl2
+			// panelDI2
 			// 
-			this.panelDl2.ErrorImage = null;
-			this.panelDl2.InitialImage = null;
-			this.panelDl2.Location = new System.Drawing.Point(10, 50);
-			this.panelDl2.Margin = new System.Windows.Forms.Padding(0);
-			this.panelDl2.Name = "panelDl2";
-			this.panelDl2.Size = new System.Drawing.Size(14, 14);
-			this.panelDl2.TabIndex = 3;
-			this.panelDl2.TabStop = false;
+			this.panelDI2.ErrorImage = null;
+			this.panelDI2.InitialImage = null;
+			this.panelDI2.Location = new System.Drawing.Point(10, 50);
+			this.panelDI2.Margin = new System.Windows.Forms.Padding(0);
+			this.panelDI2.Name = "panelDI2";
+			this.panelDI2.Size = new System.Drawing.Size(14, 14);
+			this.panelDI2.TabIndex = 3;
+			this.panelDI2.TabStop = false;
 			// 
 			// panelDO1
 			// 
@@ -1558,16 +1558,16 @@ namespace SimplePlayer {
 			this.panelDO1.TabIndex = 2;
 			this.panelDO1.TabStop = false;
 			// 
-			// panelDl1
+			// panelDI1
 			// 
-			this.panelDl1.ErrorImage = null;
-			this.panelDl1.InitialImage = null;
-			this.panelDl1.Location = new System.Drawing.Point(10, 27);
-			this.panelDl1.Margin = new System.Windows.Forms.Padding(0);
-			this.panelDl1.Name = "panelDl1";
-			this.panelDl1.Size = new System.Drawing.Size(14, 14);
-			this.panelDl1.TabIndex = 0;
-			this.panelDl1.TabStop = false;
+			this.panelDI1.ErrorImage = null;
+			this.panelDI1.InitialImage = null;
+			this.panelDI1.Location = new System.Drawing.Point(10, 27);
+			this.panelDI1.Margin = new System.Windows.Forms.Padding(0);
+			this.panelDI1.Name = "panelDI1";
+			this.panelDI1.Size = new System.Drawing.Size(14, 14);
+			this.panelDI1.TabIndex = 0;
+			this.panelDI1.TabStop = false;
 			
 			
 			// 
@@ -1744,14 +1744,14 @@ namespace SimplePlayer {
 			this.AlarmEventGroupBox.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.panelVideoLoss)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelMotionDetect)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl6)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl4)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl5)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl3)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI6)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI4)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI5)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI3)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelDO2)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.panelDO1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.panelDl1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.panelDI1)).EndInit();
 			this.GPS_InfoGroupBox.ResumeLayout(false);
 			this.GPS_InfoGroupBox.PerformLayout();
 			this.ResumeLayout(false);

@@ -260,7 +260,7 @@ namespace SimplePlayer
             } else
                 latitude.Text = longitude.Text = speed.Text = "";
             string alarms = string.Join("", parts, 1, parts.Length - 1);
-            PictureBox[] lights = { panelDl1, panelDl2, panelDl3, panelDl4, panelDl5, panelDl6, panelDO1, panelDO2, panelMotionDetect, panelVideoLoss };
+            PictureBox[] lights = { panelDI1, panelDI2, panelDI3, panelDI4, panelDI5, panelDI6, panelDO1, panelDO2, panelMotionDetect, panelVideoLoss };
             for (int i = 0; i < lights.Length; i++)
                 lights[i].BackgroundImage = i < alarms.Length && alarms[i] == '1' ? light_redImage : light_grayImage;
         }
@@ -882,8 +882,8 @@ namespace SimplePlayer
             {
                 labelFileName.Text = labelFile.Text = labelAudio.Text = labelResolution.Text = labelFrameRate.Text
                     = labelGPRMC.Text = speed.Text = longitude.Text = latitude.Text = "";
-                panelDl1.BackgroundImage = panelDl2.BackgroundImage = panelDl3.BackgroundImage = panelDl4.BackgroundImage
-                = panelDl5.BackgroundImage = panelDl6.BackgroundImage = panelDO1.BackgroundImage = panelDO2.BackgroundImage
+                panelDI1.BackgroundImage = panelDI2.BackgroundImage = panelDI3.BackgroundImage = panelDI4.BackgroundImage
+                = panelDI5.BackgroundImage = panelDI6.BackgroundImage = panelDO1.BackgroundImage = panelDO2.BackgroundImage
                 = panelMotionDetect.BackgroundImage = panelVideoLoss.BackgroundImage = light_grayImage;
 
                 displayTimeLabelByString(labelCurrentTime, "00:00:00");

@@ -30,7 +30,7 @@ namespace ePlayer.Tests
         static Image[] Lights(Window w)
         {
             List<Image> lights = new List<Image>();
-            foreach (string name in new[] { "panelDl1", "panelDl2", "panelDl3", "panelDl4", "panelDl5", "panelDl6", "panelDO1", "panelDO2", "panelMotionDetect", "panelVideoLoss" })
+            foreach (string name in new[] { "panelDI1", "panelDI2", "panelDI3", "panelDI4", "panelDI5", "panelDI6", "panelDO1", "panelDO2", "panelMotionDetect", "panelVideoLoss" })
                 lights.Add(w.Get<PictureBox>(name).BackgroundImage);
             return lights.ToArray();
         }
