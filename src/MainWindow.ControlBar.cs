@@ -755,7 +755,6 @@ namespace SimplePlayer
         private void displayTotalPagePanelImage(object objectpage)
         {
             int itemIndex, playPosition, interval, page, playSecond;
-            string img = null;
             if (playMovieFrom == eLogManager.GetI18nString("Play video from record"))
             {
                 try
@@ -793,7 +792,7 @@ namespace SimplePlayer
                                 playPosition = playSecond;
                             }
 
-                            img = playlistEditorControl.Playlist.Items[itemIndex].getPreviewImg(playPosition);
+                            playlistEditorControl.Playlist.Items[itemIndex].getPreviewImg(playPosition);
                         }
                         this.BeginInvoke(new displayTotalPagePanelImageProcedureDelegate(displayTotalPagePanelImageProcedure), page, i + 1, getPanelTPItemImg(i + 1), getLabelTP(i + 1));
                     }
@@ -807,12 +806,12 @@ namespace SimplePlayer
             else if (playMovieFrom == eLogManager.GetI18nString("Play video from directory"))
             {
                 page = (int)objectpage;
-                itemIndex = (page - 1) * 9 +1 - 1;
+                itemIndex = (page - 1) * 9;
                              
                 for (int i = 0; i < 9; i++) //offset== i+1
                 {
                     if ((itemIndex + i) < playlistEditorControl.Playlist.Items.Count) 
-                        img = playlistEditorControl.Playlist.Items[itemIndex + i].getPreviewImg(0);
+                        playlistEditorControl.Playlist.Items[itemIndex + i].getPreviewImg(0);
                     this.BeginInvoke(new displayTotalPagePanelImageProcedureDelegate(displayTotalPagePanelImageProcedure), page, i + 1, getPanelTPItemImg(i + 1), getLabelTP(i + 1));
                 }
             }
