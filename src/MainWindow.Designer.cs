@@ -31,7 +31,7 @@ namespace SimplePlayer {
 			this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.sizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.halfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.defaultToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -244,7 +244,7 @@ namespace SimplePlayer {
 			this.menustripMain.BackColor = System.Drawing.SystemColors.Control;
 			this.menustripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             		this.fileToolStripMenuItem,
-            		this.helpToolStripMenuItem,
+            		this.viewToolStripMenuItem,
             		this.toolToolStripMenuItem});
 			this.menustripMain.Location = new System.Drawing.Point(0, 0);
 			this.menustripMain.Name = "menustripMain";
@@ -309,7 +309,7 @@ namespace SimplePlayer {
 			this.exitToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
 			this.exitToolStripMenuItem.Text = "&Exit";
 			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
-			this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             		this.sizeToolStripMenuItem,
             		this.toolStripSeparator3,
             		this.gPSInfoToolStripMenuItem,
@@ -319,9 +319,9 @@ namespace SimplePlayer {
             		this.mapToolStripMenuItem,
             		this.deviceInfoToolStripMenuItem,
             		this.aboutToolStripMenuItem});
-			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-			this.helpToolStripMenuItem.Size = new System.Drawing.Size(41, 20);
-			this.helpToolStripMenuItem.Text = "&View";
+			this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
+			this.viewToolStripMenuItem.Size = new System.Drawing.Size(41, 20);
+			this.viewToolStripMenuItem.Text = "&View";
 			this.sizeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             		this.halfToolStripMenuItem,
             		this.defaultToolStripMenuItem,

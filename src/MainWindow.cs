@@ -24,7 +24,7 @@ namespace SimplePlayer
         SimplePlayer.ShapeButton.ShapeButton buttonStop;
         SimplePlayer.ShapeButton.ShapeButton buttonNextFile;
         MenuStrip menustripMain;
-        ToolStripMenuItem helpToolStripMenuItem;
+        ToolStripMenuItem viewToolStripMenuItem;
         ToolStripMenuItem aboutToolStripMenuItem;
         StatusStrip statusStrip;
         ToolStripStatusLabel playerStatus;
