@@ -233,10 +233,6 @@ namespace SimplePlayer {
 			((System.ComponentModel.ISupportInitialize)(this.panelDI1)).BeginInit();
 			this.GPS_InfoGroupBox.SuspendLayout();
 			this.SuspendLayout();
-			PrintDialog printDialog1 = new PrintDialog();
-						printDialog1.AllowPrintToFile = false;
-						printDialog1.Document = this.docToPrint;
-						printDialog1.ShowHelp = true;
 			this.docToPrint.PrintPage +=new PrintPageEventHandler(this.docToPrint_PrintPage);
 						// 
 						// menustripMain
